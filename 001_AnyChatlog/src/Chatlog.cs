@@ -60,9 +60,9 @@ namespace AnyChatlog
 		}
 
 		/// <summary>
-		/// A positive limit keeps the first N matches (the newest), a negative one keeps the last N
-		/// (the oldest), and zero shows nothing. With 10 matches and limit -3, the first 7 are
-		/// removed.
+		/// A positive limit keeps the N earliest matches (the last N, as the list is newest first), a
+		/// negative one keeps the N latest (the first N), and zero shows nothing. With 10 matches and
+		/// limit 3, the first 7 are removed.
 		/// </summary>
 		public void Update()
 		{
@@ -83,11 +83,11 @@ namespace AnyChatlog
 			int count = filteredList.Count - abs_limit;
 			if (limit > 0)
 			{
-				filteredList.RemoveRange(abs_limit, count);
+				filteredList.RemoveRange(0, count);
 			}
 			else
 			{
-				filteredList.RemoveRange(0, count);
+				filteredList.RemoveRange(abs_limit, count);
 			}
 		}
 
