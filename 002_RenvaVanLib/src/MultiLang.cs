@@ -57,8 +57,9 @@ namespace RenvaVanLib
 		}
 
 		/// <summary>
-		/// Loads the languages and chooses the one of the current UI culture, else "en", else the
-		/// first. Returns the chosen code, "" when the folder holds no language.
+		/// Loads the languages and chooses the one of the current UI culture's name, else of its
+		/// two-letter name, else "en", else the first. Returns the chosen code, "" when the folder
+		/// holds no language.
 		/// </summary>
 		public static string Initialize(string folder)
 		{
