@@ -320,12 +320,12 @@ namespace AnyChatlog
 
 		private void RefreshSessions() {
 
+			chatlog.Clear();
 			if(contacts.Count==0) {
 				DisableComboBox(comboBoxSessions,StringRes.S_NO_SESSION);
 				return;
 			}
 
-			chatlog.Clear();
 			// Valid because the combo items were added in the same order as the contacts list.
 			Contact contact=contacts[comboBoxContacts.SelectedIndex];
 			for(int i=0;i<contact.FilesCount;i++) {
