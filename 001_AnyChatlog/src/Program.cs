@@ -15,9 +15,11 @@ namespace AnyChatlog {
         static void Main() {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Named mutex created with initial ownership; the shown code never checks whether it
-            // was created or already existed.
-            Mutex mutex = new Mutex(true, "RenvaVan.AnyChatlog.Mutex.Name");
+            // Named mutex created with initial ownership; a second copy finds it already there and
+            // quits, so only one copy reads and saves the settings.
+            bool createdNew;
+            Mutex mutex = new Mutex(true, "RenvaVan.AnyChatlog.Mutex.Name", out createdNew);
+            if (!createdNew) return;
             VerInfo.Initialize(AppUtils.EXE_FILE);
             MultiLang.AddMacro("{APP}", VerInfo.Name);
             MultiLang.AddMacro("{N}", "\n");
