@@ -108,51 +108,57 @@ namespace AnyChatlog
 
 			XmlTextReader reader = new XmlTextReader(filename);
 			reader.XmlResolver = null;
-			while (reader.Read())
+			try
 			{
-				if (reader.NodeType == XmlNodeType.Element &&
-					reader.Name == "Message")
+				while (reader.Read())
 				{
-					string startTime = reader.GetAttribute("DateTime");
-					int sessionID = int.Parse(reader.GetAttribute("SessionID"));
-					reader.Read(); // Time
-					reader.Read(); // From
-					string srcName = reader.GetAttribute("FriendlyName");
-					reader.Read(); // To
-					reader.Read(); // User
-					reader.Read(); // Time
-					List<string> dstList = new List<string>();
-					dstList.Add(reader.GetAttribute("FriendlyName"));
-					// Stops at the first node that is not a User, so the following read lands
-					// inside Text.
-					while (reader.Read() && reader.Name == "User")
+					if (reader.NodeType == XmlNodeType.Element &&
+						reader.Name == "Message")
 					{
+						string startTime = reader.GetAttribute("DateTime");
+						int sessionID = int.Parse(reader.GetAttribute("SessionID"));
+						reader.Read(); // Time
+						reader.Read(); // From
+						string srcName = reader.GetAttribute("FriendlyName");
+						reader.Read(); // To
+						reader.Read(); // User
+						reader.Read(); // Time
+						List<string> dstList = new List<string>();
 						dstList.Add(reader.GetAttribute("FriendlyName"));
-					}
-					reader.Read(); // Text
-					reader.Read(); // Text
-					string text = reader.Value;
-					reader.Read(); // Text
-					reader.Read(); // Message
+						// Stops at the first node that is not a User, so the following read lands
+						// inside Text.
+						while (reader.Read() && reader.Name == "User")
+						{
+							dstList.Add(reader.GetAttribute("FriendlyName"));
+						}
+						reader.Read(); // Text
+						reader.Read(); // Text
+						string text = reader.Value;
+						reader.Read(); // Text
+						reader.Read(); // Message
 
-					Msg msg = new Msg(startTime, srcName, dstList, sessionID, text);
-					// Consecutive messages with the same SessionID join one session; a new session
-					// is inserted before the first existing one that is not newer, keeping list
-					// sorted newest first.
-					if (currentSession == null || currentSession.ID != sessionID)
-					{
-						currentSession = new Session(msg);
-						int i = 0;
-						while (i < list.Count && currentSession.CompareTimeTo(list[i]) < 0) i++;
-						list.Insert(i, currentSession);
-					}
-					else
-					{
-						currentSession.Add(msg);
+						Msg msg = new Msg(startTime, srcName, dstList, sessionID, text);
+						// Consecutive messages with the same SessionID join one session; a new session
+						// is inserted before the first existing one that is not newer, keeping list
+						// sorted newest first.
+						if (currentSession == null || currentSession.ID != sessionID)
+						{
+							currentSession = new Session(msg);
+							int i = 0;
+							while (i < list.Count && currentSession.CompareTimeTo(list[i]) < 0) i++;
+							list.Insert(i, currentSession);
+						}
+						else
+						{
+							currentSession.Add(msg);
+						}
 					}
 				}
 			}
-			reader.Close();
+			finally
+			{
+				reader.Close();
+			}
 			// Scans from the end so RemoveAt(i) never shifts an index still to be checked; of two
 			// equal sessions, the earlier one in the list is kept.
 			for (int i = list.Count - 1; i >= 0; i--)
