@@ -20,8 +20,14 @@ namespace RenvaVanLib
 		    // StreamWriter replaces any existing file and writes UTF-8.
 		    TextWriter writer = new StreamWriter(filename);
 
-		    xmlWriter.Serialize(writer, obj);
-		    writer.Close();
+		    try
+		    {
+		        xmlWriter.Serialize(writer, obj);
+		    }
+		    finally
+		    {
+		        writer.Close();
+		    }
 		}
 
 		/// <summary>
@@ -36,8 +42,15 @@ namespace RenvaVanLib
 		    XmlSerializer xmlReader = new XmlSerializer(type);
 		    TextReader reader = new StreamReader(filename);
 			
-			object obj = xmlReader.Deserialize(reader);
-		    reader.Close();
+			object obj;
+		    try
+		    {
+		        obj = xmlReader.Deserialize(reader);
+		    }
+		    finally
+		    {
+		        reader.Close();
+		    }
 		    return obj;
 		}
 	}
