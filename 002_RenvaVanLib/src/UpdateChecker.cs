@@ -42,11 +42,18 @@ namespace RenvaVanLib
 		{
 			WebClient webClient = new WebClient();
 			string tempFilename = Path.GetTempFileName();
-			
-			// Download and parse failures propagate to the caller.
-			webClient.DownloadFile(checkURL, tempFilename);
-			ProductInfo temp = (ProductInfo)ObjectPersist.ReadConfig(typeof(ProductInfo), tempFilename);
-			File.Delete(tempFilename);
+			ProductInfo temp;
+			try
+			{
+				// Download and parse failures propagate to the caller.
+				webClient.DownloadFile(checkURL, tempFilename);
+				temp = (ProductInfo)ObjectPersist.ReadConfig(typeof(ProductInfo), tempFilename);
+			}
+			finally
+			{
+				webClient.Dispose();
+				File.Delete(tempFilename);
+			}
 			
 			// Only a strictly newer published version is returned. An equal or older one gives
 			// null.
