@@ -46,12 +46,20 @@ namespace RenvaVanLib
 			TITLE_INFO = titleInfo;
 		}
 
+		/// <summary>
+		/// The tip of the last balloon, disposed when the next one is created.
+		/// </summary>
+		private static ToolTip lastTip;
+
 		private static ToolTip CreateToolTip()
 		{
+			if (lastTip != null)
+				lastTip.Dispose();
 			ToolTip tip = new ToolTip();
 			tip.IsBalloon = true;
 			// Created inactive so the first Show in Error and Info does not display a visible tip.
 			tip.Active = false;
+			lastTip = tip;
 			return tip;
 		}
 		
