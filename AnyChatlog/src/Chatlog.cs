@@ -33,7 +33,7 @@ namespace AnyChatlog
 		{
 			get
 			{
-				return (Session)filteredList[index];
+				return filteredList[index];
 			}
 		}
 
