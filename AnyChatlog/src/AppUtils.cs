@@ -14,7 +14,7 @@ namespace AnyChatlog
 		/// Shared with other processes by name, so changing it lets a second instance of this
 		/// version start alongside an older one.
 		/// </summary>
-		public const string MUTEXT_NAME = "RenvaVan.AnyChatlog.Mutex.Name";
+		public const string MUTEX_NAME = "RenvaVan.AnyChatlog.Mutex.Name";
 
 		public const string HOME_URL = "http://www.chatviewer.example/";
 		public const string UPDATE_URL = "http://www.chatviewer.example/update/anychatlog.xml";

@@ -18,7 +18,7 @@ namespace AnyChatlog {
             // Named mutex created with initial ownership; a second copy finds it already there and
             // quits, so only one copy reads and saves the settings.
             bool createdNew;
-            Mutex mutex = new Mutex(true, "RenvaVan.AnyChatlog.Mutex.Name", out createdNew);
+            Mutex mutex = new Mutex(true, AppUtils.MUTEX_NAME, out createdNew);
             if (!createdNew) return;
             VerInfo.Initialize(AppUtils.EXE_FILE);
             MultiLang.AddMacro("{APP}", VerInfo.Name);
