@@ -575,7 +575,7 @@ namespace AnyChatlog
 				StringRes.S_ABOUT_BUTTON_ABOUT
 			);
 			form.FillCredits(
-				"Alex Sample"
+				AppUtils.CREDITS
 			);
 			form.Version=RenvaVanLib.VerInfo.Version;
 			form.Date=RenvaVanLib.VerInfo.Date;
