@@ -66,9 +66,9 @@ namespace AnyChatlog
 			{
 				for (int part1length = 1; part1length < chatlogFilename.Length; part1length++)
 				{
-					string ID = chatlogFilename.Substring(0, part1length);
+					string part1 = chatlogFilename.Substring(0, part1length);
 					string part2 = chatlogFilename.Substring(part1length);
-					string email = ID + "@" + domain;
+					string email = part1 + "@" + domain;
 					try
 					{
 						if (EmailToID(email) == part2) return email;
