@@ -42,12 +42,12 @@ namespace RenvaVanLib
 		{
 			WebClient webClient = new WebClient();
 			string tempFilename = Path.GetTempFileName();
-			ProductInfo temp;
+			ProductInfo productInfo;
 			try
 			{
 				// Download and parse failures propagate to the caller.
 				webClient.DownloadFile(checkURL, tempFilename);
-				temp = (ProductInfo)ObjectPersist.ReadConfig(typeof(ProductInfo), tempFilename);
+				productInfo = (ProductInfo)ObjectPersist.ReadConfig(typeof(ProductInfo), tempFilename);
 			}
 			finally
 			{
@@ -57,8 +57,8 @@ namespace RenvaVanLib
 			
 			// Only a strictly newer published version is returned. An equal or older one gives
 			// null.
-			if (CompareVersion(temp.Version, oldVersion) > 0)
-				return temp;
+			if (CompareVersion(productInfo.Version, oldVersion) > 0)
+				return productInfo;
 			return null;
 		}
 	}
