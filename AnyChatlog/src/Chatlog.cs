@@ -98,9 +98,9 @@ namespace AnyChatlog
 		}
 
 		/// <summary>
-		/// Expects each Message element in a fixed node order: Time, From, To with one or more User
-		/// elements, then Text. The reads below step through that layout by position rather than by
-		/// name.
+		/// Expects each Message element in a fixed node order: From with one User, To with one or
+		/// more User elements, then Text. The reads below step through that layout by position rather
+		/// than by name.
 		/// </summary>
 		public void AddFromFile(string filename)
 		{
@@ -117,25 +117,25 @@ namespace AnyChatlog
 					{
 						string startTime = reader.GetAttribute("DateTime");
 						int sessionID = int.Parse(reader.GetAttribute("SessionID"));
-						reader.Read(); // Time
 						reader.Read(); // From
+						reader.Read(); // From's User
 						string srcName = reader.GetAttribute("FriendlyName");
+						reader.Read(); // end of From
 						reader.Read(); // To
-						reader.Read(); // User
-						reader.Read(); // Time
+						reader.Read(); // To's first User
 						List<string> dstList = new List<string>();
 						dstList.Add(reader.GetAttribute("FriendlyName"));
-						// Stops at the first node that is not a User, so the following read lands
-						// inside Text.
+						// Stops at the first node that is not a User, the end of To, so the following
+						// read lands on Text.
 						while (reader.Read() && reader.Name == "User")
 						{
 							dstList.Add(reader.GetAttribute("FriendlyName"));
 						}
 						reader.Read(); // Text
-						reader.Read(); // Text
+						reader.Read(); // Text's content
 						string text = reader.Value;
-						reader.Read(); // Text
-						reader.Read(); // Message
+						reader.Read(); // end of Text
+						reader.Read(); // end of Message
 
 						Msg msg = new Msg(startTime, srcName, dstList, sessionID, text);
 						// Consecutive messages with the same SessionID join one session; a new session
