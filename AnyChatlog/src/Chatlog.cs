@@ -67,8 +67,6 @@ namespace AnyChatlog
 		public void Update()
 		{
 			filteredList.Clear();
-			// Returning early also avoids Math.Abs, which would overflow on int.MinValue only if
-			// it were reached with that value.
 			if (limit == 0) return;
 			foreach (Session session in list)
 			{

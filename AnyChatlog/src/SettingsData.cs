@@ -61,7 +61,7 @@ namespace AnyChatlog {
         }
 
         /// <summary>
-        /// Chooses the date filter mode; the only value the shown code sets is 0, in the defaults.
+        /// The index of the chosen date preset; FormMain saves it, and the defaults set 0, all time.
         /// </summary>
         [XmlElement("dateRange")]
         public int DateRange {
